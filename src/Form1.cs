@@ -69,7 +69,7 @@ namespace WindowsFormsApplication1
             {
                 if (this.radGridView1.Rows[i].IsSelected)
                 {
-                    table.Rows.Add(new object[0]);
+                    table.Rows.Add();
                     // Cells are read by position, so indexes 0 to 3 must keep the order in which
                     // Form1_Load adds the Code, FirstName, LastName and Mobile columns.
                     table.Rows[row][0] = this.radGridView1.Rows[i].Cells[0].Value;
